@@ -1,0 +1,7 @@
+namespace Foodies___Food_order
+{
+    public partial class WebForm1
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
