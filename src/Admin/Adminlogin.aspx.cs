@@ -33,7 +33,7 @@ namespace Foodies___Food_order.Admin
                     Session["Aid"] = dr.GetValue(0).ToString();
                 }
 
-                Response.Redirect("~/Admin/adminhome.aspx");
+                Response.Redirect("~/Admin/Adminhome.aspx");
             }
             else
             {

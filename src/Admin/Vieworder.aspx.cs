@@ -39,7 +39,7 @@ namespace Foodies___Food_order.Admin
                 GridView.HeaderRow.Cells[2].Text = "Customer Mobile";
                 GridView.HeaderRow.Cells[3].Text = "Customer Address";
                 GridView.HeaderRow.Cells[4].Text = "Food Name";
-                GridView.HeaderRow.Cells[4].Text = "Food Price";
+                GridView.HeaderRow.Cells[5].Text = "Food Price";
             }
         }
     }
