@@ -3,5 +3,5 @@
 </asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h2>Payment</h2>
-    <p>Pay cash when your food is delivered.</p>
+    <p>Thank you for your order.</p>
 </asp:Content>
