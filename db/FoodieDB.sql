@@ -95,8 +95,7 @@ END //
 
 CREATE OR REPLACE PROCEDURE sp_getuserdata(IN u_id INT)
 BEGIN
-    SELECT user_id, user_name, user_email, user_mobile, user_address FROM user_master
-    WHERE user_id = u_id;
+    CALL sp_getuser(u_id);
 END //
 
 CREATE OR REPLACE PROCEDURE sp_getfood(IN f_id INT)

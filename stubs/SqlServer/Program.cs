@@ -56,7 +56,7 @@ sealed class TdsSession(TcpClient client, string mariaDb)
                 Send(answer.ToArray());
             }
         }
-        catch (Exception e) when (e is IOException or SocketException or EndOfStreamException) { }
+        catch (Exception e) when (e is IOException or SocketException) { }
         catch (Exception e) { Console.Error.WriteLine(e); }
         finally { client.Dispose(); }
     }
@@ -81,20 +81,20 @@ sealed class TdsSession(TcpClient client, string mariaDb)
     void Send(byte[] data)
     {
         byte packetId = 1;
-        for (int offset = 0; offset < data.Length || offset == 0; offset += PacketSize - 8)
+        int offset = 0;
+        do
         {
             int length = Math.Min(PacketSize - 8, data.Length - offset);
-            bool last = offset + length >= data.Length;
             var packet = new byte[length + 8];
             packet[0] = 0x04;
-            packet[1] = (byte)(last ? 0x01 : 0x00);
             packet[2] = (byte)(packet.Length >> 8);
             packet[3] = (byte)packet.Length;
             packet[6] = packetId++;
             Array.Copy(data, offset, packet, 8, length);
+            offset += length;
+            packet[1] = (byte)(offset >= data.Length ? 0x01 : 0x00); // end of message
             stream.Write(packet);
-            if (last) break;
-        }
+        } while (offset < data.Length);
     }
 
     static void WritePreLogin(TokenWriter w)
@@ -106,7 +106,9 @@ sealed class TdsSession(TcpClient client, string mariaDb)
 
     static void WriteLogin(TokenWriter w)
     {
-        w.Bytes(0xE3, 0x08, 0x00, 0x07, 0x05, 0x09, 0x04, 0xD0, 0x00, 0x34, 0x00); // ENVCHANGE collation
+        w.Bytes(0xE3, 0x08, 0x00, 0x07, 0x05); // ENVCHANGE collation: new value (5 bytes), no old one
+        w.Bytes(TokenWriter.Collation);
+        w.Byte(0x00);
         const string program = "SQL Server stand-in";
         w.Byte(0xAD);
         w.UInt16((ushort)(1 + 4 + 1 + program.Length * 2 + 4));
@@ -211,6 +213,8 @@ sealed class TdsSession(TcpClient client, string mariaDb)
 /// <summary>Builds a TDS message body (little-endian, as TDS tokens are).</summary>
 sealed class TokenWriter
 {
+    public static readonly byte[] Collation = [0x09, 0x04, 0xD0, 0x00, 0x34];
+
     readonly MemoryStream buffer = new();
     readonly BinaryWriter w;
 
@@ -244,7 +248,7 @@ sealed class TokenWriter
             w.Write((ushort)0x0001);    // Flags: nullable
             w.Write((byte)0xE7);        // NVARCHAR
             w.Write((ushort)8000);
-            w.Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 });
+            w.Write(Collation);
             BVarChar(record.GetName(i));
         }
     }
