@@ -108,6 +108,14 @@ public class SiteTests
 
         using var visitor = new Browser();
         Assert.Contains($"<td>{food}</td>", await visitor.Get("WebForm2.aspx"));
+
+        var notes = "Notes" + Unique();
+        await admin.Get("Admin/Addfood.aspx");
+        await admin.PostFile("addbtn", "foodimgupload", notes + ".txt", "plain text"u8.ToArray(),
+            ("foodcatdropdown", "Fast Food"), ("txtfoodname", notes), ("txtfooddetails", "x"), ("txtfoodprice", "1"));
+        Assert.Contains("alert('Choose a jpg, png", admin.Html);
+        await Assert.ThrowsAsync<HttpRequestException>(() => admin.GetBytes($"food image/{notes}.txt"));
+        Assert.DoesNotContain(notes, await admin.Get("Admin/Aviewfood.aspx"));
     }
 
     [Fact]
@@ -151,6 +159,8 @@ public class SiteTests
         using (var visitor = new Browser())
         {
             await visitor.Get("customer/userhome.aspx");
+            Assert.EndsWith("/customer/userlogin.aspx", visitor.Url.AbsolutePath);
+            await visitor.Get("customer/userprofile.aspx");
             Assert.EndsWith("/customer/userlogin.aspx", visitor.Url.AbsolutePath);
         }
         var customer = await SignUp();

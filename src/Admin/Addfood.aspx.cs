@@ -18,6 +18,12 @@ namespace Foodies___Food_order.Admin
         protected void addbtn_Click(object sender, EventArgs e)
         {
             string imgname = Path.GetFileName(foodimgupload.PostedFile.FileName);
+            string[] imgtypes = { ".jpg", ".jpeg", ".png", ".gif", ".bmp", ".webp" };
+            if (Array.IndexOf(imgtypes, Path.GetExtension(imgname).ToLowerInvariant()) < 0)
+            {
+                Response.Write("<script>alert('Choose a jpg, png, gif, bmp or webp image... try again');</script>");
+                return;
+            }
             foodimgupload.SaveAs(Server.MapPath("~/food image/" + imgname));
             String imgpath = "~/food image/" + imgname;
 
@@ -39,6 +45,7 @@ namespace Foodies___Food_order.Admin
             {
                 Response.Write("<script>alert('Food added failed... try again');</script>");
             }
+            dbcon.closecon();
             clearcontrol();
         }
         private void clearcontrol()

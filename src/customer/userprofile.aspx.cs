@@ -12,7 +12,7 @@ namespace Foodies___Food_order.customer
         dbconnect dbcon = new dbconnect();
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
+            if (!IsPostBack && Session["uid"] != null)
             {
                 getuserdata();
             }
@@ -27,7 +27,8 @@ namespace Foodies___Food_order.customer
             SqlDataAdapter adapter = new SqlDataAdapter(cmd);
             System.Data.DataTable dt = new System.Data.DataTable();
             adapter.Fill(dt);
-            if(dt.Rows.Count >= 0)
+            dbcon.closecon();
+            if(dt.Rows.Count > 0)
             {
                 txtname.Text = dt.Rows[0]["user_name"].ToString();
                 txtemail.Text = dt.Rows[0]["user_email"].ToString();
@@ -56,6 +57,7 @@ namespace Foodies___Food_order.customer
             {
                 Response.Write("<script>alert('Address added failed... try again');</script>");
             }
+            dbcon.closecon();
         }
 
         protected void updateprofilebtn_Click(object sender, EventArgs e)
