@@ -33,12 +33,16 @@ namespace Foodies___Food_order.Admin
                     Session["Aid"] = dr.GetValue(0).ToString();
                 }
 
+                dr.Close();
+                dbcon.closecon();
                 Response.Redirect("~/Admin/Adminhome.aspx");
             }
             else
             {
                 Response.Write("<script>alert('Invalid ID Or Password... try again');</script>");
             }
+            dr.Close();
+            dbcon.closecon();
             clearcontrol();
         }
         private void clearcontrol()

@@ -34,6 +34,7 @@ namespace Foodies___Food_order.customer
             {
                 Response.Write("<script>alert('Wrong old Password... try again');</script>");
             }
+            dbcon.closecon();
             clearcontrol();
 
         }

@@ -57,6 +57,7 @@ namespace Foodies___Food_order.customer
             SqlDataAdapter adapter = new SqlDataAdapter(cmd);
             System.Data.DataTable dt = new System.Data.DataTable();
             adapter.Fill(dt);
+            dbcon.closecon();
             if(dt.Rows.Count > 0)
             {
                 return true;

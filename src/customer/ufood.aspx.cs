@@ -79,6 +79,7 @@ namespace Foodies___Food_order.customer
             {
                 Response.Write("<script>alert('Food Added to card Failed..')</script>");
             }
+            dbcon.closecon();
         }
         protected void Repeater1_ItemCommand(object source, RepeaterCommandEventArgs e)
         {

@@ -33,12 +33,16 @@ namespace Foodies___Food_order.customer
                     Session["uid"] = dr.GetValue(0).ToString() ;
                     Session["username"] = dr.GetValue(1).ToString();
                 }
+                dr.Close();
+                dbcon.closecon();
                 Response.Redirect("~/customer/userhome.aspx");
             }
             else
             {
                 Response.Write("<script>alert('Invalid Email Or password... try again');</script>");
             }
+            dr.Close();
+            dbcon.closecon();
             clearcontrol();          
         }
         private void clearcontrol()
